@@ -110,7 +110,7 @@ namespace ManuscriptAnalyzer
         {
           CharCount += word.Length;
         }
-        CharCount = CharCount / (words.Length);
+        CharCount = CharCount / words.Length;
       }
     }
   }
